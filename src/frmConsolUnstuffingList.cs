@@ -524,7 +524,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
 			{
 				// The range covers whole days, from midnight on the begin date to 23:59 on the end
 				// date.
-				time=string.Format("cu.CreateDate between '{0:yyyy-MM-dd 00:00}' and '{1:yyyy-MM-dd 23:59}'",UDTEBeginDate.Value,UDTEEndDate.Value);
+				time=string.Format("cu.CreateTime between '{0:yyyy-MM-dd 00:00}' and '{1:yyyy-MM-dd 23:59}'",UDTEBeginDate.Value,UDTEEndDate.Value);
 			}
 			if (UCEIncludeDisabled.Checked)
 			{

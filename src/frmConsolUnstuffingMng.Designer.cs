@@ -5,18 +5,12 @@ namespace RENRILIA.Cargo.WinCargoConsol
 	using System.Drawing;
 	using System.Windows.Forms;
 	using PELNENOComLib;
-	using PELNENOComLib.ToolKits;
-	using PELNENOCommon=PELNENOComLib.Common;
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinEditors;
 	using Infragistics.Win.UltraWinDataSource;
 	using Infragistics.Win.UltraWinTabControl;
 	using Infragistics.Win.Misc;
-	using RENRILIA.Cargo.BO;
-	using RENRILIA.Cargo.BPP.Common;
-	using RENRILIA.Cargo.BPP.Reference;
-	using RENRILIA.Cargo.BPP.Operation;
 	using RPTPrinTool=RENRILIA.Base.ComLib.ToolKits.RPTPrinTool;
 	using System.Collections.Generic;
 	using C1.Win.C1Sizer;

@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinDataSource;
 using C1.Win.C1Sizer;
 using LHHComLib;
 using LHHComLib.StringPro;
+using PELNENOComLib;
 
 using RENRILIA.Base.WinMain;
 using RENRILIA.Base.Common;

@@ -1,0 +1,126 @@
+-- Tables of database RENRILIACargo: the columns the consol unstuffing module reads and writes.
+SET NAMES utf8mb4;
+
+CREATE TABLE ConsolUnstuffing (
+  ConsolUnstuffingID VARCHAR(20) NOT NULL PRIMARY KEY,
+  MasterBLNo VARCHAR(50), ConsolStatusID VARCHAR(20), Creator VARCHAR(20), UpdateID VARCHAR(20),
+  CreateTime DATETIME, UpdateTime DATETIME,
+  ShipperID VARCHAR(20), ShipperInfo VARCHAR(1000), ConsigneeID VARCHAR(20), ConsigneeInfo VARCHAR(1000),
+  JobCatalogID VARCHAR(20), VesselID VARCHAR(20), Voyage VARCHAR(20),
+  WarehouseID VARCHAR(20), WarehouseCustomsNo VARCHAR(50), WarehouseAddress VARCHAR(500), WarehouseTel VARCHAR(50), WarehouseFax VARCHAR(50),
+  CargoControlNo VARCHAR(50), CarrierID VARCHAR(20), TruckerID VARCHAR(20), TruckerContact VARCHAR(50), TruckerFax VARCHAR(50), TruckerTel VARCHAR(50),
+  ManifestedFrom VARCHAR(20), ManifestedTo VARCHAR(20), WarehouseEntryDate DATETIME, LastFreeDay DATETIME, ContainerNo VARCHAR(50),
+  Pieces DECIMAL(18,3), PackTypeID VARCHAR(20), GrossWeight DECIMAL(18,3), Measurement DECIMAL(18,3),
+  POL VARCHAR(20), POD VARCHAR(20), ETA DATETIME, ETD DATETIME
+);
+
+CREATE TABLE ConsolUnstuffingBalance (
+  ConsolUnstuffingBalanceID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ConsolUnstuffingID VARCHAR(20), JobBalanceID BIGINT, CoagentID VARCHAR(20), FeeTypeID VARCHAR(20), MoneyTypeID VARCHAR(10),
+  Amount DECIMAL(18,2), Seq INT, Memo VARCHAR(500), UnitPrice DECIMAL(18,3), UnitNumber DECIMAL(18,3), ExchangeRate DECIMAL(18,6),
+  KEY (ConsolUnstuffingID)
+);
+
+CREATE TABLE ConsolUnstuffingJob (
+  ConsolUnstuffingJobID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ConsolUnstuffingID VARCHAR(20), JobID VARCHAR(20),
+  KEY (ConsolUnstuffingID)
+);
+
+CREATE TABLE Job (
+  JobID VARCHAR(20) NOT NULL PRIMARY KEY,
+  BranchID VARCHAR(20), CreateTime DATETIME, Creator VARCHAR(20), UpdateTime DATETIME, UpdateID VARCHAR(20),
+  JobModeID VARCHAR(20), JobCatalogID VARCHAR(20), TransitTypeID VARCHAR(20), JobSourceID VARCHAR(20), TransitItemID VARCHAR(20),
+  TransitModeID VARCHAR(20), JobBLTypeID VARCHAR(20), TruckModeID VARCHAR(20), CustomModeID VARCHAR(20),
+  VesselID VARCHAR(20), ShippingLine VARCHAR(20), MasterBLNo VARCHAR(50), HouseBLNo VARCHAR(50), ComDescribe VARCHAR(500), CustomsBrokerID VARCHAR(20),
+  WarehouseID VARCHAR(20), WarehouseAddress VARCHAR(500), WHEntryTime DATETIME, AgentID VARCHAR(20), CarrierID VARCHAR(20),
+  Principal VARCHAR(20), ReferenceNo VARCHAR(50), SettleFlagDate DATETIME, JobStatusID VARCHAR(20),
+  HousePayModeID VARCHAR(20), MasterPayModeID VARCHAR(20), POL VARCHAR(20), POD VARCHAR(20), ETA DATETIME, ETD DATETIME
+);
+
+CREATE TABLE JobGoods (
+  JobGoodsID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobID VARCHAR(20), ContainerNumber VARCHAR(50), Piece DECIMAL(18,3), GrossWeight DECIMAL(18,3), Measurement DECIMAL(18,3), PackTypeID VARCHAR(20),
+  KEY (JobID)
+);
+
+-- A job's fees: BalanceTypeID AR (receivable) or AP (payable).
+CREATE TABLE JobBalance (
+  JobBalanceID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobID VARCHAR(20), BalanceTypeID VARCHAR(2), CoagentID VARCHAR(20), FeeTypeID VARCHAR(20), MoneyTypeID VARCHAR(10),
+  Amount DECIMAL(18,2), ExchangeRate DECIMAL(18,6),
+  KEY (JobID)
+);
+
+CREATE TABLE JobLog (
+  JobLogID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobID VARCHAR(20), LogContent VARCHAR(1000), LogTime DATETIME, OperatorID VARCHAR(20)
+);
+
+CREATE TABLE JobCoPrincipal (
+  JobCoPrincipalID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobID VARCHAR(20), OperatorID VARCHAR(20)
+);
+
+CREATE TABLE JobOperatorLog (
+  JobOperatorLogID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobID VARCHAR(20), OperateContent VARCHAR(200), IsChecked TINYINT(1),
+  KEY (JobID)
+);
+
+CREATE TABLE HelperCode (
+  HelperCodeID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  HelperCodeName VARCHAR(100), HelperCodeTypeID VARCHAR(20)
+);
+
+CREATE TABLE Coagent (
+  CoagentID VARCHAR(20) NOT NULL PRIMARY KEY,
+  CoagentShort VARCHAR(50), CoagentNameCN VARCHAR(200), CoagentNameEN VARCHAR(200), CoagentAddressEN VARCHAR(500),
+  SLCode VARCHAR(50), CoagentStatusID VARCHAR(20) DEFAULT 'Normal',
+  IsShipper TINYINT DEFAULT 0, IsConsignee TINYINT DEFAULT 0, IsCarrier TINYINT DEFAULT 0, IsTruck TINYINT DEFAULT 0,
+  IsWarehouse TINYINT DEFAULT 0, IsCustomsBroker TINYINT DEFAULT 0
+);
+
+CREATE TABLE CoagentContact (
+  CoagentContactID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CoagentID VARCHAR(20), ContactName VARCHAR(50), ContactPhone VARCHAR(50), ContactFax VARCHAR(50), IsDefault TINYINT,
+  KEY (CoagentID)
+);
+
+CREATE TABLE Port (PortID VARCHAR(20) NOT NULL PRIMARY KEY, PortName VARCHAR(100));
+
+-- Code tables: ID, DefCN, DefEN, DefBIG, Memo.
+CREATE TABLE ConsolStatus (ID VARCHAR(20) NOT NULL PRIMARY KEY, DefCN VARCHAR(100), DefEN VARCHAR(100), DefBIG VARCHAR(100), Memo VARCHAR(200));
+CREATE TABLE JobCatalog (ID VARCHAR(20) NOT NULL PRIMARY KEY, DefCN VARCHAR(100), DefEN VARCHAR(100), DefBIG VARCHAR(100), Memo VARCHAR(200));
+CREATE TABLE FeeType (ID VARCHAR(20) NOT NULL PRIMARY KEY, DefCN VARCHAR(100), DefEN VARCHAR(100), DefBIG VARCHAR(100), Memo VARCHAR(200));
+CREATE TABLE PackType (ID VARCHAR(20) NOT NULL PRIMARY KEY, DefCN VARCHAR(100), DefEN VARCHAR(100), DefBIG VARCHAR(100), Memo VARCHAR(200));
+CREATE TABLE Vessel (ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY, DefCN VARCHAR(100), DefEN VARCHAR(100), DefBIG VARCHAR(100), Memo VARCHAR(200));
+
+CREATE TABLE MoneyType (
+  MoneyTypeID VARCHAR(10) NOT NULL PRIMARY KEY, MoneyTypeDefCN VARCHAR(50), IsSettle TINYINT DEFAULT 0, ExchangeRate DECIMAL(18,6)
+);
+
+CREATE TABLE Branch (
+  BranchID VARCHAR(20) NOT NULL PRIMARY KEY, BranchShort VARCHAR(50), BranchName VARCHAR(200), BranchNameEN VARCHAR(200),
+  Address VARCHAR(500), AddressEN VARCHAR(500), BranchManager VARCHAR(50), TEL VARCHAR(50), FAX VARCHAR(50), Mobile VARCHAR(50), Email VARCHAR(100)
+);
+
+CREATE TABLE Operator (
+  OperatorID VARCHAR(20) NOT NULL PRIMARY KEY, OperatorName VARCHAR(50), OperatorNameEN VARCHAR(50), BranchID VARCHAR(20),
+  Phone VARCHAR(50), Fax VARCHAR(50), Mobile VARCHAR(50), EMail VARCHAR(100), Msn VARCHAR(100)
+);
+
+-- Rights an operator holds, e.g. MH21 (may add vessels), MH27 (may add voyages).
+CREATE TABLE OperatorRight (OperatorID VARCHAR(20) NOT NULL, RightID VARCHAR(20) NOT NULL, PRIMARY KEY (OperatorID, RightID));
+
+CREATE TABLE SysParm (ParmName VARCHAR(50) NOT NULL PRIMARY KEY, ParmValue VARCHAR(200));
+
+-- Numbering of new consol unstuffing and job ids.
+CREATE TABLE IDSequence (SeqKey VARCHAR(50) NOT NULL PRIMARY KEY, SeqValue BIGINT NOT NULL);
+
+-- Grid column layouts kept per operator.
+CREATE TABLE UGLayout (OperatorID VARCHAR(20) NOT NULL, LayoutKey VARCHAR(200) NOT NULL, LayoutText TEXT, PRIMARY KEY (OperatorID, LayoutKey));
+
+CREATE TABLE ExceptionLog (
+  ExceptionLogID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY, OperatorID VARCHAR(20), ExceptionText TEXT, LogTime DATETIME
+);

@@ -38,6 +38,32 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>A page of an UltraTabControl.</summary>
     public class UltraTabPageControl : TabPage
     {
+        /// <summary>
+        /// The designer adds the page's controls before it gives the page its size; a size given
+        /// before the page is on its tab control keeps them where the designer put them, and their
+        /// anchors count from there.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Parent != null || (specified & BoundsSpecified.Size) == 0)
+            {
+                base.SetBoundsCore(x, y, width, height, specified);
+                return;
+            }
+            Control[] children = new Control[Controls.Count];
+            Controls.CopyTo(children, 0);
+            System.Collections.Generic.List<Rectangle> bounds = new System.Collections.Generic.List<Rectangle>();
+            foreach (Control child in children)
+                bounds.Add(child.Bounds);
+            base.SetBoundsCore(x, y, width, height, specified);
+            for (int i = 0; i < children.Length; i++)
+            {
+                AnchorStyles anchor = children[i].Anchor;
+                children[i].Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                children[i].Bounds = bounds[i];
+                children[i].Anchor = anchor;
+            }
+        }
     }
 
     /// <summary>The page for controls shared by all tabs; this stand-in shows no shared controls.</summary>
@@ -71,11 +97,22 @@ namespace Infragistics.Win.UltraWinTabControl
     public class UltraTabControl : TabControl, ISupportInitialize
     {
         private readonly UltraTabsCollection tabs = new UltraTabsCollection();
+        private readonly System.Collections.Generic.List<Control> pending = new System.Collections.Generic.List<Control>();
+        private bool initializing;
+
         public UltraTabsCollection Tabs { get { return tabs; } }
         public UltraTabSharedControlsPage SharedControlsPage { get; set; }
         public UltraTabControlStyle Style { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
+
+        /// <summary>Pages added from here to EndInit join once the control has its designed size.</summary>
+        public void BeginInit() { initializing = true; }
+        public void EndInit()
+        {
+            initializing = false;
+            foreach (Control page in pending)
+                Controls.Add(page);
+            pending.Clear();
+        }
 
         protected override Control.ControlCollection CreateControlsInstance()
         {
@@ -84,10 +121,15 @@ namespace Infragistics.Win.UltraWinTabControl
 
         private class PageCollection : TabControl.ControlCollection
         {
-            public PageCollection(TabControl owner) : base(owner) { }
+            private readonly UltraTabControl owner;
+            public PageCollection(UltraTabControl owner) : base(owner) { this.owner = owner; }
             public override void Add(Control value)
             {
-                if (!(value is UltraTabSharedControlsPage))
+                if (value is UltraTabSharedControlsPage)
+                    return;
+                if (owner.initializing)
+                    owner.pending.Add(value);
+                else
                     base.Add(value);
             }
         }

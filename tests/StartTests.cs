@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using RENRILIA.Base.AppControl;
+using RENRILIA.Base.WinMain;
+using RENRILIA.Cargo.WinCargoConsol;
+using Xunit;
+
+namespace RENRILIA.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void J1_StartShowsTheListInsideTheMainWindow()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = AppStart.CreateMainWindow();
+                main.Show();
+                Application.DoEvents();
+                Assert.True(main.IsMdiContainer);
+                frmConsolUnstuffingList list = main.MdiChildren.OfType<frmConsolUnstuffingList>().Single();
+                Assert.Equal("拆箱列表", list.Text);
+                UltraGrid grid = Ui.Field<UltraGrid>(list, "UGList");
+                Assert.True(grid.DisplayLayout.Bands[0].Columns.Exists("ConsolUnstuffingID"));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal("ADMIN", frmMain.rowOperator["OperatorID"]);
+                foreach (string table in new[] { "Port", "JobCatalog", "FeeType", "MoneyType", "Branch", "Operator", "Coagent", "PackType", "HelperCode", "Vessel", "ConsolStatus" })
+                    Assert.True(frmMain.memoryDB.Tables.Contains(table), table);
+            });
+        }
+
+        [Fact]
+        public void Probe_MessageText()
+        {
+            Ui.Run(() =>
+            {
+                var seen = Ui.Messages(() => Helper.MsgInformation("请选择要修改的拆箱！"));
+                Assert.Equal(new[] { "请选择要修改的拆箱！" }, seen);
+                var r = DialogResult.None;
+                seen = Ui.Messages(() => r = Helper.MsgConfirm("确定要作废该拆箱吗？"), DialogResult.No);
+                Assert.Equal(DialogResult.No, r);
+            });
+        }
+    }
+}

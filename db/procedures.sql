@@ -32,7 +32,7 @@ CREATE PROCEDURE frmConsolUnstuffingMng(IN p_where TEXT)
 BEGIN
   SET @sql = CONCAT('SELECT j.JobID AS `作业号`, j.HouseBLNo AS `分单号`, j.ComDescribe AS `品名`, j.CustomsBrokerID AS `报关行`,
       g.PackTypeID AS `包装`, g.Piece AS `件数`, g.GrossWeight AS `重量`, g.Measurement AS `体积`,
-      IFNULL((SELECT SUM(b.Amount * IFNULL(b.ExchangeRate, 1)) FROM JobBalance b WHERE b.JobID = j.JobID AND b.BalanceTypeID = ''AR''), 0) AS `发票金额`
+      ROUND(IFNULL((SELECT SUM(b.Amount * IFNULL(b.ExchangeRate, 1)) FROM JobBalance b WHERE b.JobID = j.JobID AND b.BalanceTypeID = ''AR''), 0), 2) AS `发票金额`
     FROM ConsolUnstuffingJob c
     JOIN Job j ON j.JobID = c.JobID
     LEFT JOIN JobGoods g ON g.JobGoodsID = (SELECT MIN(g2.JobGoodsID) FROM JobGoods g2 WHERE g2.JobID = j.JobID) ', p_where, ' ORDER BY j.JobID');
@@ -45,10 +45,10 @@ END //
 CREATE PROCEDURE frmConsolUnstuffingProfitStat(IN p_where TEXT)
 BEGIN
   SET @sql = CONCAT('SELECT j.JobID AS `作业号`, j.HouseBLNo AS `分单号`,
-      IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AR'' THEN b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0) AS `应收`,
-      IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AP'' THEN b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0) AS `应付`,
-      IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AR'' THEN b.Amount * IFNULL(b.ExchangeRate, 1)
-                      WHEN b.BalanceTypeID = ''AP'' THEN -b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0) AS `利润`
+      ROUND(IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AR'' THEN b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0), 2) AS `应收`,
+      ROUND(IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AP'' THEN b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0), 2) AS `应付`,
+      ROUND(IFNULL(SUM(CASE WHEN b.BalanceTypeID = ''AR'' THEN b.Amount * IFNULL(b.ExchangeRate, 1)
+                      WHEN b.BalanceTypeID = ''AP'' THEN -b.Amount * IFNULL(b.ExchangeRate, 1) ELSE 0 END), 0), 2) AS `利润`
     FROM ConsolUnstuffingJob c
     JOIN Job j ON j.JobID = c.JobID
     LEFT JOIN JobBalance b ON b.JobID = j.JobID ', p_where, ' GROUP BY j.JobID, j.HouseBLNo ORDER BY j.JobID');

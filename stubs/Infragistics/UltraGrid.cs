@@ -112,6 +112,8 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly DataGridView grid;
         private readonly Label caption;
         private readonly Label footer;
+        private readonly Panel bottom;
+        private readonly Button addButton;
         private readonly UltraGridLayout layout;
         private object dataSource;
         private DataView view;
@@ -139,20 +141,30 @@ namespace Infragistics.Win.UltraWinGrid
             caption.TextAlign = ContentAlignment.MiddleCenter;
             caption.BackColor = SystemColors.ActiveCaption;
             caption.ForeColor = SystemColors.ActiveCaptionText;
+            // Below the rows: the button that adds a row (where rows may be added) and the summaries.
             footer = new Label();
-            footer.Dock = DockStyle.Bottom;
-            footer.Height = 18;
+            footer.Dock = DockStyle.Fill;
             footer.TextAlign = ContentAlignment.MiddleRight;
-            footer.Visible = false;
+            addButton = new Button();
+            addButton.Text = "新增行";
+            addButton.Dock = DockStyle.Left;
+            addButton.Width = 70;
+            addButton.Visible = false;
+            addButton.Click += delegate { AddRow(); };
+            bottom = new Panel();
+            bottom.Dock = DockStyle.Bottom;
+            bottom.Height = 22;
+            bottom.Visible = false;
+            bottom.Controls.Add(footer);
+            bottom.Controls.Add(addButton);
             Controls.Add(grid);
-            Controls.Add(footer);
+            Controls.Add(bottom);
             Controls.Add(caption);
 
             grid.CellValueChanged += Grid_CellValueChanged;
             grid.CellDoubleClick += Grid_CellDoubleClick;
             grid.DataBindingComplete += delegate { if (!binding) RaiseInitializeRows(); };
             grid.RowsRemoved += delegate { if (!binding) UpdateSummaries(); };
-            grid.UserAddedRow += delegate { UpdateSummaries(); };
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
         }
 
@@ -206,10 +218,24 @@ namespace Infragistics.Win.UltraWinGrid
             RaiseInitializeRows();
         }
 
+        /// <summary>Adds a row to the bound data (new rows take the columns' DefaultCellValue) and moves to it.</summary>
+        private void AddRow()
+        {
+            if (view == null)
+                return;
+            UpdateData();
+            DataRow row = view.Table.NewRow();
+            view.Table.Rows.Add(row);
+            foreach (DataGridViewRow gridRow in grid.Rows)
+                if (gridRow.DataBoundItem is DataRowView && ((DataRowView)gridRow.DataBoundItem).Row == row)
+                    ActiveRow = new UltraGridRow(this, gridRow);
+            UpdateSummaries();
+        }
+
         private void ApplyOverride()
         {
             UltraGridOverride o = layout.Override;
-            grid.AllowUserToAddRows = o.AllowAddNew == AllowAddNew.Yes;
+            addButton.Visible = o.AllowAddNew == AllowAddNew.Yes;
             grid.AllowUserToDeleteRows = o.AllowDelete == DefaultableBoolean.True;
             grid.AllowUserToResizeColumns = o.AllowColSizing != AllowColSizing.None;
             grid.AllowUserToOrderColumns = o.AllowColMoving != AllowColMoving.NotAllowed;
@@ -411,7 +437,7 @@ namespace Infragistics.Win.UltraWinGrid
                 texts.Add(text);
             }
             footer.Text = string.Join("    ", texts.ToArray());
-            footer.Visible = texts.Count > 0;
+            bottom.Visible = texts.Count > 0 || addButton.Visible;
         }
     }
 }

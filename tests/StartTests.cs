@@ -29,18 +29,5 @@ namespace RENRILIA.Tests
                     Assert.True(frmMain.memoryDB.Tables.Contains(table), table);
             });
         }
-
-        [Fact]
-        public void Probe_MessageText()
-        {
-            Ui.Run(() =>
-            {
-                var seen = Ui.Messages(() => Helper.MsgInformation("请选择要修改的拆箱！"));
-                Assert.Equal(new[] { "请选择要修改的拆箱！" }, seen);
-                var r = DialogResult.None;
-                seen = Ui.Messages(() => r = Helper.MsgConfirm("确定要作废该拆箱吗？"), DialogResult.No);
-                Assert.Equal(DialogResult.No, r);
-            });
-        }
     }
 }

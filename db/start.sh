@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Starts MariaDB on this machine when it is not running (no systemd needed), and waits for it.
+set -euo pipefail
+if mariadb-admin -uroot ping >/dev/null 2>&1; then
+  exit 0
+fi
+mkdir -p /run/mysqld
+chown mysql:mysql /run/mysqld
+(setsid mysqld_safe >/tmp/mysqld.log 2>&1 &)
+for _ in $(seq 1 60); do
+  if mariadb-admin -uroot ping >/dev/null 2>&1; then
+    exit 0
+  fi
+  sleep 1
+done
+echo "MariaDB did not start; see /tmp/mysqld.log" >&2
+exit 1

@@ -48,17 +48,18 @@ namespace RENRILIA.Tests
                         body();
                     }
                     catch (Exception ex) { error = ex; }
-                    finally
+                    try
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                             f.Dispose();
-                        done.Set();
                     }
+                    catch (Exception ex) { error = error ?? ex; }
+                    done.Set();
                 });
                 done.WaitOne();
             }
             if (error != null)
-                throw new Exception(error.Message, error);
+                throw new Exception(error.ToString(), error);
         }
 
         /// <summary>The program's start, with test settings, and the reference rows the tests use.</summary>

@@ -19,6 +19,8 @@ namespace RENRILIA.Tests
                 main.Show();
                 Application.DoEvents();
                 Assert.True(main.IsMdiContainer);
+                Assert.Contains("操作员：管理员", main.Text);
+                Assert.Contains("分公司：温哥华", main.Text);
                 frmConsolUnstuffingList list = main.MdiChildren.OfType<frmConsolUnstuffingList>().Single();
                 Assert.Equal("拆箱列表", list.Text);
                 UltraGrid grid = Ui.Field<UltraGrid>(list, "UGList");

@@ -67,6 +67,8 @@ namespace RENRILIA.Base.AppControl
 		public static frmMain CreateMainWindow()
 		{
 			frmMain main = new frmMain();
+			main.Text += " - " + frmMain.companyName + "  操作员：" + frmMain.rowOperator["OperatorName"]
+				+ "  分公司：" + BHelper.GetBranchValue("BranchShort");
 			main.Load += delegate
 			{
 				frmConsolUnstuffingList list = new frmConsolUnstuffingList();

@@ -5,7 +5,8 @@ using Infragistics.Win.Misc;
 namespace RENRILIA.Base.WinMain
 {
 	/// <summary>
-	/// 维护窗体的基类：模式（N 新增、M 修改）、记录号、保存与关闭按钮，保存后通知打开它的窗体。
+	/// 维护窗体的基类：模式（N 新增、M 修改）、记录号、保存与关闭按钮（默认在右上角，子类可移动并挂上处理），
+	/// 保存后通知打开它的窗体。
 	/// </summary>
 	public class frmBaseMng : frmBase
 	{
@@ -30,12 +31,14 @@ namespace RENRILIA.Base.WinMain
 			this.UBSave.Name = "UBSave";
 			this.UBSave.Text = "保存";
 			this.UBSave.Size = new System.Drawing.Size(70, 26);
-			this.UBSave.Location = new System.Drawing.Point(8, 8);
+			this.UBSave.Location = new System.Drawing.Point(this.ClientSize.Width - 152, 8);
+			this.UBSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.UBSave.TabIndex = 100;
 			this.UBClose.Name = "UBClose";
 			this.UBClose.Text = "关闭";
 			this.UBClose.Size = new System.Drawing.Size(70, 26);
-			this.UBClose.Location = new System.Drawing.Point(84, 8);
+			this.UBClose.Location = new System.Drawing.Point(this.ClientSize.Width - 76, 8);
+			this.UBClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.UBClose.TabIndex = 101;
 			this.Controls.Add(this.UBSave);
 			this.Controls.Add(this.UBClose);

@@ -59,17 +59,8 @@ namespace RENRILIA.Cargo.Base
 		/// <summary>在一个事务里保存拆箱及其费用。</summary>
 		public static bool SaveConsolUnstuffingAll(ref DataSet dsConsolUnstuffing, ref DataSet dsBalance)
 		{
-			try
-			{
-				DataAccess.Save(DataAccess.Table(dsConsolUnstuffing.Tables[0], "ConsolUnstuffing"),
-					DataAccess.Table(dsBalance.Tables[0], "ConsolUnstuffingBalance"));
-				return true;
-			}
-			catch (Exception ex)
-			{
-				WebServicesLayer.ReportException("Operator:" + frmMain.operatorID + ex.ToString());
-				return false;
-			}
+			return Save(DataAccess.Table(dsConsolUnstuffing.Tables[0], "ConsolUnstuffing"),
+				DataAccess.Table(dsBalance.Tables[0], "ConsolUnstuffingBalance"));
 		}
 
 		/// <summary>作废拆箱：状态改为 Disabled。</summary>
@@ -122,27 +113,18 @@ namespace RENRILIA.Cargo.Base
 		public static bool SaveJob3(ref DataSet dsJob, ref DataSet dsJobGoods, ref DataSet dsJobBalanceInfo, ref DataSet dsJobLog,
 			ref DataSet dsJobOperatorLog, ref DataSet dsJobCoPrincipal)
 		{
-			try
-			{
-				string jobID = Convert.ToString(dsJob.Tables[0].Rows[0]["JobID"]);
-				DataSet[] children = { dsJobGoods, dsJobBalanceInfo, dsJobLog, dsJobOperatorLog, dsJobCoPrincipal };
-				foreach (DataSet child in children)
-					foreach (DataRow row in child.Tables[0].Rows)
-						if (row.RowState == DataRowState.Added && row["JobID"] == DBNull.Value)
-							row["JobID"] = jobID;
-				DataAccess.Save(DataAccess.Table(dsJob.Tables[0], "Job"),
-					DataAccess.Table(dsJobGoods.Tables[0], "JobGoods"),
-					DataAccess.Table(dsJobBalanceInfo.Tables[0], "JobBalance"),
-					DataAccess.Table(dsJobLog.Tables[0], "JobLog"),
-					DataAccess.Table(dsJobOperatorLog.Tables[0], "JobOperatorLog"),
-					DataAccess.Table(dsJobCoPrincipal.Tables[0], "JobCoPrincipal"));
-				return true;
-			}
-			catch (Exception ex)
-			{
-				WebServicesLayer.ReportException("Operator:" + frmMain.operatorID + ex.ToString());
-				return false;
-			}
+			string jobID = Convert.ToString(dsJob.Tables[0].Rows[0]["JobID"]);
+			DataSet[] children = { dsJobGoods, dsJobBalanceInfo, dsJobLog, dsJobOperatorLog, dsJobCoPrincipal };
+			foreach (DataSet child in children)
+				foreach (DataRow row in child.Tables[0].Rows)
+					if (row.RowState == DataRowState.Added && row["JobID"] == DBNull.Value)
+						row["JobID"] = jobID;
+			return Save(DataAccess.Table(dsJob.Tables[0], "Job"),
+				DataAccess.Table(dsJobGoods.Tables[0], "JobGoods"),
+				DataAccess.Table(dsJobBalanceInfo.Tables[0], "JobBalance"),
+				DataAccess.Table(dsJobLog.Tables[0], "JobLog"),
+				DataAccess.Table(dsJobOperatorLog.Tables[0], "JobOperatorLog"),
+				DataAccess.Table(dsJobCoPrincipal.Tables[0], "JobCoPrincipal"));
 		}
 
 		#endregion
@@ -179,9 +161,15 @@ namespace RENRILIA.Cargo.Base
 
 		private static bool Save(DataSet ds, string table)
 		{
+			return Save(DataAccess.Table(ds.Tables[0], table));
+		}
+
+		/// <summary>在一个事务里保存；失败时记下异常并返回 false。</summary>
+		private static bool Save(params KeyValuePair<DataTable, string>[] tables)
+		{
 			try
 			{
-				DataAccess.Save(DataAccess.Table(ds.Tables[0], table));
+				DataAccess.Save(tables);
 				return true;
 			}
 			catch (Exception ex)

@@ -130,13 +130,21 @@ namespace RENRILIA.Tests
                 Query(list, 1, container);
                 string folder = Path.Combine(Path.GetTempPath(), Ui.Unique("export"));
                 Directory.CreateDirectory(folder);
+                string before = Environment.CurrentDirectory;
                 Environment.CurrentDirectory = folder;
-                Ui.Answering((f, text) =>
+                try
                 {
-                    if (text == "导出")
-                        Ui.Click(f.Controls.OfType<Button>().Single(b => b.Text == "Save"));
-                    return text == "导出" ? DialogResult.None : DialogResult.OK;
-                }, () => Ui.Click(Ui.Field<UltraButton>(list, "UBExport")));
+                    Ui.Answering((f, text) =>
+                    {
+                        if (text == "导出")
+                            Ui.Click(f.Controls.OfType<Button>().Single(b => b.Text == "Save"));
+                        return text == "导出" ? DialogResult.None : DialogResult.OK;
+                    }, () => Ui.Click(Ui.Field<UltraButton>(list, "UBExport")));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = before;
+                }
                 string[] lines = File.ReadAllLines(Path.Combine(folder, "拆箱列表.csv"));
                 Assert.Equal(2, lines.Length);
                 Assert.Contains("集装箱号", lines[0]);

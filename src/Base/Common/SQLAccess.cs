@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using MySqlConnector;
 
 namespace RENRILIA.Base.Common.SQLAccess
@@ -144,8 +145,8 @@ namespace RENRILIA.Base.Common.SQLAccess
 				if (row.RowState == DataRowState.Added)
 				{
 					List<string> names = columns.FindAll(c => !(c == key && autoKey && row[c] == DBNull.Value));
-					string sql = "INSERT INTO `" + dbTable + "` (`" + string.Join("`, `", names) + "`) VALUES (@"
-						+ string.Join(", @", names.ConvertAll(n => "p" + names.IndexOf(n))) + ")";
+					string sql = "INSERT INTO `" + dbTable + "` (`" + string.Join("`, `", names) + "`) VALUES ("
+						+ string.Join(", ", names.Select((n, i) => "@p" + i)) + ")";
 					using (MySqlCommand cmd = new MySqlCommand(sql, conn, tx))
 					{
 						for (int i = 0; i < names.Count; i++)
@@ -159,7 +160,7 @@ namespace RENRILIA.Base.Common.SQLAccess
 				{
 					List<string> names = columns.FindAll(c => c != key);
 					string sql = "UPDATE `" + dbTable + "` SET "
-						+ string.Join(", ", names.ConvertAll(n => "`" + n + "` = @p" + names.IndexOf(n)))
+						+ string.Join(", ", names.Select((n, i) => "`" + n + "` = @p" + i))
 						+ " WHERE `" + key + "` = @key";
 					using (MySqlCommand cmd = new MySqlCommand(sql, conn, tx))
 					{

@@ -10,17 +10,25 @@ export MONO_IOMAP=all
 # A build node left from an earlier run keeps that run's environment (its DISPLAY among it).
 export MSBUILDDISABLENODEREUSE=1
 
-# An X server of our own on a free display, used once it answers.
-n=90
-while [ -e /tmp/.X$n-lock ] || [ -e /tmp/.X11-unix/X$n ]; do n=$((n + 1)); done
-Xvfb :$n -screen 0 1024x768x24 -nolisten tcp >/tmp/xvfb-tests.log 2>&1 &
+# An X server of our own: Xvfb picks a free display itself and names it on fd 3 once it takes clients.
+xdir=$(mktemp -d)
+Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>"$xdir/display" 2>"$xdir/log" &
 xvfb=$!
-trap 'kill $xvfb 2>/dev/null' EXIT
-for _ in $(seq 1 50); do
-  DISPLAY=:$n xdotool getdisplaygeometry >/dev/null 2>&1 && break
-  sleep 0.2
+trap 'kill $xvfb 2>/dev/null; rm -rf "$xdir"' EXIT
+for _ in $(seq 1 100); do
+  [ -s "$xdir/display" ] && break
+  kill -0 $xvfb 2>/dev/null || break
+  sleep 0.1
 done
-DISPLAY=:$n dotnet test tests/Tests.csproj -nodeReuse:false --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
+if [ ! -s "$xdir/display" ]; then
+  echo "Xvfb did not start:"
+  cat "$xdir/log"
+  echo "0 passed, 1 failed"
+  exit 1
+fi
+export DISPLAY=:$(tr -dc 0-9 <"$xdir/display")
+echo "Tests run on display $DISPLAY"
+dotnet test tests/Tests.csproj -nodeReuse:false --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
 status=$?
 trx=tests/TestResults/results.trx
 if [ -f "$trx" ]; then

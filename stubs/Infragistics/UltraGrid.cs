@@ -190,9 +190,7 @@ namespace Infragistics.Win.UltraWinGrid
                 grid.EndEdit();
             if (view != null)
                 view.Table.TableNewRow -= Table_TableNewRow;
-            view = dataSource as DataView;
-            if (view == null && dataSource is DataTable)
-                view = ((DataTable)dataSource).DefaultView;
+            view = BoundRows.ViewOf(dataSource);
             binding = true;
             try
             {

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace RENRILIA.Tests
 {
-    /// <summary>Runs test bodies on one UI thread, on the database that db/setup.sh made.</summary>
+    /// <summary>Runs test bodies on one UI thread, on the database that db/setup.sh made (on the port tests/run.sh gives).</summary>
     public static class Ui
     {
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
@@ -66,7 +66,7 @@ namespace RENRILIA.Tests
         private static void Start()
         {
             NameValueCollection settings = new NameValueCollection();
-            settings["ConnectionString"] = "Server=127.0.0.1;Port=3306;Database=RENRILIACargo;User ID=renrilia;Password=renrilia;Character Set=utf8mb4;No Backslash Escapes=true";
+            settings["ConnectionString"] = "Server=127.0.0.1;Port=" + (Environment.GetEnvironmentVariable("RENRILIA_TEST_DB_PORT") ?? "3306") + ";Database=RENRILIACargo;User ID=renrilia;Password=renrilia;Character Set=utf8mb4;No Backslash Escapes=true";
             settings["OperatorID"] = "ADMIN";
             settings["BranchID"] = "VAN";
             settings["CompanyName"] = "RENRILIA";

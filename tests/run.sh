@@ -1,9 +1,43 @@
 #!/usr/bin/env bash
-# Builds everything and runs all the tests: starts MariaDB if needed, makes database RENRILIACargo
-# afresh from db/, runs the xunit tests on an Xvfb display of their own, and prints "N passed, N failed".
+# Builds everything and runs all the tests: starts a MariaDB of its own, makes database RENRILIACargo
+# in it from db/, runs the xunit tests on an Xvfb display of their own, and prints "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
-bash db/start.sh || exit 1
+
+# A MariaDB of its own for the tests, in a fresh folder, on a port that is free here: a server elsewhere
+# (another mount namespace, the same network) can hold 3306 while this machine's socket shows none.
+export PATH="$PATH:/usr/sbin:/sbin"
+db=$(mktemp -d)
+dbpid=""
+xdir=""
+xvfb=""
+trap 'kill $xvfb $dbpid 2>/dev/null; wait $dbpid 2>/dev/null; rm -rf "$xdir" "$db"' EXIT
+dbuser=()
+[ "$(id -u)" -eq 0 ] && chown mysql: "$db" && dbuser=(--user=mysql)
+port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+dbopts=(--no-defaults --datadir="$db/data" "${dbuser[@]}" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci)
+if ! mariadb-install-db "${dbopts[@]}" --auth-root-authentication-method=normal >"$db/install.log" 2>&1; then
+  cat "$db/install.log"
+  echo "0 passed, 1 failed"
+  exit 1
+fi
+mariadbd "${dbopts[@]}" --socket="$db/sock" --port="$port" --bind-address=127.0.0.1 --pid-file="$db/pid" --log-error="$db/err.log" >"$db/out.log" 2>&1 &
+dbpid=$!
+# The clients (db/setup.sh among them) read $MYSQL_HOME/my.cnf after this machine's own settings.
+printf '[client]\nsocket=%s\n' "$db/sock" >"$db/my.cnf"
+export MYSQL_HOME="$db" RENRILIA_TEST_DB_PORT="$port"
+for _ in $(seq 1 60); do
+  mariadb-admin -uroot ping >/dev/null 2>&1 && break
+  kill -0 $dbpid 2>/dev/null || break
+  sleep 1
+done
+if ! mariadb-admin -uroot ping >/dev/null 2>&1; then
+  echo "MariaDB for the tests did not start. Its log:"
+  cat "$db/out.log" "$db/err.log"
+  echo "0 passed, 1 failed"
+  exit 1
+fi
+echo "Tests use MariaDB on 127.0.0.1:$port"
 bash db/setup.sh || exit 1
 rm -rf tests/TestResults
 export MONO_IOMAP=all
@@ -28,8 +62,6 @@ sys.exit(1)
 EOF
 }
 xdir=$(mktemp -d)
-xvfb=""
-trap 'kill $xvfb 2>/dev/null; rm -rf "$xdir"' EXIT
 for attempt in 1 2 3; do
   : >"$xdir/display"
   Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>"$xdir/display" 2>"$xdir/log" &

@@ -7,7 +7,8 @@ cd "$(dirname "$0")/.."
 # A MariaDB of its own for the tests, in a fresh folder, on a port that is free here: a server elsewhere
 # (another mount namespace, the same network) can hold 3306 while this machine's socket shows none.
 export PATH="$PATH:/usr/sbin:/sbin"
-db=$(mktemp -d)
+# In /tmp: the server runs as user mysql, and a socket path must stay short.
+db=$(mktemp -d /tmp/renrilia-db.XXXXXX)
 dbpid=""
 xdir=""
 xvfb=""

@@ -16,7 +16,7 @@ trap 'kill $xvfb $dbpid 2>/dev/null; wait $dbpid 2>/dev/null; rm -rf "$xdir" "$d
 dbuser=()
 [ "$(id -u)" -eq 0 ] && chown mysql: "$db" && dbuser=(--user=mysql)
 port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
-dbopts=(--no-defaults --datadir="$db/data" "${dbuser[@]}" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci)
+dbopts=(--no-defaults --datadir="$db/data" --tmpdir="$db" "${dbuser[@]}" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci)
 if ! mariadb-install-db "${dbopts[@]}" --auth-root-authentication-method=normal >"$db/install.log" 2>&1; then
   cat "$db/install.log"
   echo "0 passed, 1 failed"

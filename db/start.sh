@@ -6,12 +6,13 @@ if mariadb-admin -uroot ping >/dev/null 2>&1; then
 fi
 mkdir -p /run/mysqld
 chown mysql:mysql /run/mysqld
-(setsid mysqld_safe >/tmp/mysqld.log 2>&1 &)
+(setsid mysqld_safe --skip-syslog --log-error=/tmp/mysqld.log >/dev/null 2>&1 &)
 for _ in $(seq 1 60); do
   if mariadb-admin -uroot ping >/dev/null 2>&1; then
     exit 0
   fi
   sleep 1
 done
-echo "MariaDB did not start; see /tmp/mysqld.log" >&2
+echo "MariaDB did not start; /tmp/mysqld.log:" >&2
+tail -n 20 /tmp/mysqld.log >&2
 exit 1

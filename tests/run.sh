@@ -9,19 +9,21 @@ cd "$(dirname "$0")/.."
 export PATH="$PATH:/usr/sbin:/sbin"
 # In /tmp: the server runs as user mysql, and a socket path must stay short.
 db=$(mktemp -d /tmp/renrilia-db.XXXXXX)
+xdir=$(mktemp -d)
 dbpid=""
-xdir=""
 xvfb=""
 trap 'kill $xvfb $dbpid 2>/dev/null; wait $dbpid 2>/dev/null; rm -rf "$xdir" "$db"' EXIT
+# Ends a run that cannot reach the tests: shows the logs it is given and counts the run as failed.
+give_up() {
+  cat "$@"
+  echo "0 passed, 1 failed"
+  exit 1
+}
 dbuser=()
 [ "$(id -u)" -eq 0 ] && chown mysql: "$db" && dbuser=(--user=mysql)
 port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
 dbopts=(--no-defaults --datadir="$db/data" --tmpdir="$db" "${dbuser[@]}" --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci)
-if ! mariadb-install-db "${dbopts[@]}" --auth-root-authentication-method=normal >"$db/install.log" 2>&1; then
-  cat "$db/install.log"
-  echo "0 passed, 1 failed"
-  exit 1
-fi
+mariadb-install-db "${dbopts[@]}" --auth-root-authentication-method=normal >"$db/install.log" 2>&1 || give_up "$db/install.log"
 mariadbd "${dbopts[@]}" --socket="$db/sock" --port="$port" --bind-address=127.0.0.1 --pid-file="$db/pid" --log-error="$db/err.log" >"$db/out.log" 2>&1 &
 dbpid=$!
 # The clients (db/setup.sh among them) read $MYSQL_HOME/my.cnf after this machine's own settings.
@@ -34,9 +36,7 @@ for _ in $(seq 1 60); do
 done
 if ! mariadb-admin -uroot ping >/dev/null 2>&1; then
   echo "MariaDB for the tests did not start. Its log:"
-  cat "$db/out.log" "$db/err.log"
-  echo "0 passed, 1 failed"
-  exit 1
+  give_up "$db/out.log" "$db/err.log"
 fi
 echo "Tests use MariaDB on 127.0.0.1:$port"
 bash db/setup.sh || exit 1
@@ -62,7 +62,6 @@ for address in ('\0/tmp/.X11-unix/X' + sys.argv[1], '/tmp/.X11-unix/X' + sys.arg
 sys.exit(1)
 EOF
 }
-xdir=$(mktemp -d)
 for attempt in 1 2 3; do
   : >"$xdir/display"
   Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>"$xdir/display" 2>"$xdir/log" &
@@ -79,10 +78,7 @@ for attempt in 1 2 3; do
   kill $xvfb 2>/dev/null
   n=""
 done
-if [ -z "$n" ]; then
-  echo "0 passed, 1 failed"
-  exit 1
-fi
+[ -n "$n" ] || give_up
 export DISPLAY=:$n
 echo "Tests run on display $DISPLAY"
 dotnet test tests/Tests.csproj -nodeReuse:false --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults

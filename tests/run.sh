@@ -47,6 +47,8 @@ export MSBUILDDISABLENODEREUSE=1
 
 # An X server of our own: Xvfb picks a free display itself and names it on fd 3 once it takes clients.
 # It is used once an X connection setup on it is answered with success (the abstract socket first, as Xlib does).
+# -noreset: without it Xvfb resets when its last client leaves, and refuses a connection made meanwhile
+# (the test process then finds no display; seen here as 27 of 30 tests failing, about one run in six).
 x_answers() {
   python3 - "$1" <<'EOF'
 import socket, struct, sys
@@ -64,7 +66,7 @@ EOF
 }
 for attempt in 1 2 3; do
   : >"$xdir/display"
-  Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>"$xdir/display" 2>"$xdir/log" &
+  Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp -noreset 3>"$xdir/display" 2>"$xdir/log" &
   xvfb=$!
   for _ in $(seq 1 100); do
     [ -s "$xdir/display" ] && break

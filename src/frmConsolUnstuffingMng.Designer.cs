@@ -749,7 +749,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
             this.ultraLabel22.Name = "ultraLabel22";
             this.ultraLabel22.Size = new System.Drawing.Size(48, 16);
             this.ultraLabel22.TabIndex = 296;
-            this.ultraLabel22.Text = "重量";
+            this.ultraLabel22.Text = "体积";
             // 
             // ultraLabel21
             // 
@@ -1332,7 +1332,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
             this.ultraLabel23.Name = "ultraLabel23";
             this.ultraLabel23.Size = new System.Drawing.Size(48, 16);
             this.ultraLabel23.TabIndex = 297;
-            this.ultraLabel23.Text = "体积";
+            this.ultraLabel23.Text = "重量";
             // 
             // ultraTabPageControl2
             // 

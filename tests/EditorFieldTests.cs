@@ -14,11 +14,15 @@ namespace RENRILIA.Tests
 {
     public class EditorFieldTests
     {
-        /// <summary>Types text into a combo and leaves it, as a user does.</summary>
+        /// <summary>Types text into a combo's edit box (which selects no item, unlike setting Text) and leaves it, as a user does: Leave, then Validating.</summary>
         private static System.Collections.Generic.List<string> TypeAndLeave(UltraCombo combo, string text, DialogResult confirm = DialogResult.Yes)
         {
-            combo.Text = text;
-            return Ui.Messages(() => Ui.Raise(combo, "OnValidating", new CancelEventArgs()), confirm);
+            Ui.Field<TextBox>(combo, "textbox_ctrl").Text = text;
+            return Ui.Messages(() =>
+            {
+                Ui.Raise(combo, "OnLeave", EventArgs.Empty);
+                Ui.Raise(combo, "OnValidating", new CancelEventArgs());
+            }, confirm);
         }
 
         private static void SetVesselLimited(string value)
@@ -47,17 +51,18 @@ namespace RENRILIA.Tests
             Ui.Run(() =>
             {
                 frmConsolUnstuffingMng f = EditorTests.Open("N");
-                f.UCTrucker.Value = "T1";
-                Ui.Raise(f.UCTrucker, "OnLeave", EventArgs.Empty);
+                Assert.Empty(TypeAndLeave(f.UCTrucker, "fasttruck"));
                 Assert.Equal("JOE", f.UTETruckerContact.Text);
                 Assert.Equal("666-1", f.UTETruckerTel.Text);
                 Assert.Equal("666-2", f.UTETruckerFax.Text);
-                f.UCWarehouse.Value = "W1";
-                Ui.Raise(f.UCWarehouse, "OnLeave", EventArgs.Empty);
+                Assert.Empty(TypeAndLeave(f.UCWarehouse, "BONDWH"));
                 Assert.Equal("3 DOCK RD", f.UTEWarehouseAddress.Text);
                 Assert.Equal("SL-77", f.UTEWarehouseCustomsNo.Text);
                 Assert.Equal("777-1", f.UTEWarehouseTel.Text);
                 Assert.Equal("777-2", f.UTEWarehouseFax.Text);
+                EditorTests.Save(f);
+                Assert.Equal("T1", Ui.Scalar("SELECT TruckerID FROM ConsolUnstuffing WHERE ConsolUnstuffingID = @id", "@id", f.id));
+                Assert.Equal("SL-77", Ui.Scalar("SELECT WarehouseCustomsNo FROM ConsolUnstuffing WHERE ConsolUnstuffingID = @id", "@id", f.id));
             });
         }
 
@@ -110,6 +115,11 @@ namespace RENRILIA.Tests
                     Assert.Equal(new[] { "系统中不存在该航次，要添加吗？", "保存成功！" }, TypeAndLeave(f.UCShippingLine, voyage));
                     Assert.Equal("HCT002", Ui.Scalar("SELECT HelperCodeTypeID FROM HelperCode WHERE HelperCodeName = @n", "@n", voyage));
                     Assert.Single(frmMain.memoryDB.Tables["HelperCode"].Select("HelperCodeName = '" + voyage + "'"));
+                    string voyageID = Convert.ToString(Ui.Scalar("SELECT HelperCodeID FROM HelperCode WHERE HelperCodeName = @n", "@n", voyage));
+                    Assert.Equal(voyageID, f.UCShippingLine.Value);
+                    Assert.Empty(TypeAndLeave(f.UCShippingLine, voyage));
+                    EditorTests.Save(f);
+                    Assert.Equal(voyageID, Ui.Scalar("SELECT Voyage FROM ConsolUnstuffing WHERE ConsolUnstuffingID = @id", "@id", f.id));
 
                     Ui.Scalar("DELETE FROM OperatorRight WHERE OperatorID = 'ADMIN' AND RightID = 'MH27'");
                     Assert.Equal(new[] { "系统中不存在该航次，请在助记代码管理中添加！" }, TypeAndLeave(f.UCShippingLine, Ui.Unique("V")));
@@ -208,10 +218,15 @@ namespace RENRILIA.Tests
                 job.UTEHouseBLNo.Value = "HBL-26";
                 job.UCCustomsBroker.Value = "B1";
                 goods.Rows[0].Cells["Piece"].Value = 5m;
+                Button addRow = goods.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
+                Assert.True(addRow.Visible);
+                Ui.Click(addRow);
+                Ui.Pick(goods, 1, "PackTypeID", "托盘");
                 Assert.Contains("保存成功！", Ui.Messages(() => Ui.Click(Ui.Field<UltraButton>(job, "UBSave"))));
                 Assert.Equal("HBL-26", Ui.Scalar("SELECT HouseBLNo FROM Job WHERE JobID = @j", "@j", id));
                 Assert.Equal("B1", Ui.Scalar("SELECT CustomsBrokerID FROM Job WHERE JobID = @j", "@j", id));
-                Assert.Equal(5m, Convert.ToDecimal(Ui.Scalar("SELECT Piece FROM JobGoods WHERE JobID = @j", "@j", id)));
+                Assert.Equal(5m, Convert.ToDecimal(Ui.Scalar("SELECT Piece FROM JobGoods WHERE JobID = @j AND PackTypeID = 'CTN'", "@j", id)));
+                Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM JobGoods WHERE JobID = @j AND PackTypeID = 'PLT'", "@j", id)));
                 Ui.Click(Ui.Field<UltraButton>(job, "UBClose"));
                 Assert.True(job.IsDisposed);
             });

@@ -75,23 +75,32 @@ namespace RENRILIA.Tests
                 Assert.Equal("CAD", row.Cells["MoneyTypeID"].Value);
                 Assert.Equal(1m, row.Cells["ExchangeRate"].Value);
                 Assert.Equal(f.id, row.Cells["ConsolUnstuffingID"].Value);
-                row.Cells["FeeTypeID"].Value = "OF";
-                Assert.Equal("海运费", row.Cells["FeeTypeID"].Text);
+                Ui.Pick(fees, 0, "FeeTypeID", "码头费");
                 row.Cells["UnitPrice"].Value = 12.5m;
                 row.Cells["UnitNumber"].Value = 3.333m;
                 Assert.Equal(41.66m, row.Cells["Amount"].Value);
-                Ui.Click(addRow);
-                fees.Rows[1].Cells["MoneyTypeID"].Value = "USD";
+                EditorTests.Save(f);
+                f.Close();
+
+                // The grid is sorted by fee type; a new row edited to sort first stays where it is.
+                f = EditorTests.Open("M", f.id);
+                fees = f.UGFeePayout;
+                Ui.Click(fees.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single());
+                Ui.Pick(fees, 1, "FeeTypeID", "海运费");
+                Ui.Pick(fees, 1, "MoneyTypeID", "美元");
+                Ui.Pick(fees, 1, "CoagentID", "快车");
+                Assert.Equal(new[] { "码头费", "海运费" }, new[] { Ui.Shown(fees, 0, "FeeTypeID"), Ui.Shown(fees, 1, "FeeTypeID") });
                 fees.Rows[1].Cells["UnitPrice"].Value = 2m;
                 fees.Rows[1].Cells["UnitNumber"].Value = 5m;
                 fees.Rows[1].Cells["UnitPrice"].Value = 3m;
                 Assert.Equal(10m, fees.Rows[1].Cells["Amount"].Value);
-                Assert.Equal("CAD 41.66  USD 10.00", fees.DisplayLayout.Bands[0].Summaries[0].Value);
+                Ui.ClickHeader(fees, "Amount");
+                Assert.Equal(new[] { "海运费", "美元", "快车" }, new[] { Ui.Shown(fees, 0, "FeeTypeID"), Ui.Shown(fees, 0, "MoneyTypeID"), Ui.Shown(fees, 0, "CoagentID") });
+                Assert.Equal("应付合计:CAD 41.66  USD 10.00", Ui.Footer(fees));
 
                 EditorTests.Save(f);
+                Assert.Equal("OF USD T1, THC CAD ", Ui.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', FeeTypeID, MoneyTypeID, IFNULL(CoagentID, '')) ORDER BY FeeTypeID SEPARATOR ', ') FROM ConsolUnstuffingBalance WHERE ConsolUnstuffingID = @id", "@id", f.id));
                 Assert.Equal(51.66m, Convert.ToDecimal(Ui.Scalar("SELECT SUM(Amount) FROM ConsolUnstuffingBalance WHERE ConsolUnstuffingID = @id", "@id", f.id)));
-                f.Close();
-                Assert.Equal(2, EditorTests.Open("M", f.id).UGFeePayout.Rows.Count);
             });
         }
 
@@ -105,6 +114,7 @@ namespace RENRILIA.Tests
                 string job = NewJob(f);
                 UltraGrid grid = JobGrid(f);
                 Assert.Equal(job, grid.Rows[0].Cells["作业号"].Text);
+                Assert.StartsWith("件数: 0.00", Ui.Footer(grid));
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM JobGoods WHERE JobID = @j", "@j", job));
                 grid.ActiveCell = grid.Rows[0].Cells["件数"];
                 grid.ActiveCell.Value = 7m;
@@ -116,8 +126,9 @@ namespace RENRILIA.Tests
                 Assert.True(grid.DisplayLayout.Bands[0].Summaries[0].Value.Equals(7m));
 
                 grid.Rows[0].Cells["分单号"].Value = "HBL-12";
-                grid.Rows[0].Cells["报关行"].Value = "B1";
-                grid.Rows[0].Cells["包装"].Value = "PLT";
+                Ui.Pick(grid, 0, "报关行", "BROKER");
+                Ui.Pick(grid, 0, "包装", "托盘");
+                Assert.Equal("托盘", Ui.Shown(grid, 0, "包装"));
                 EditorTests.Save(f);
                 Assert.Equal("HBL-12", Ui.Scalar("SELECT HouseBLNo FROM Job WHERE JobID = @j", "@j", job));
                 Assert.Equal("B1", Ui.Scalar("SELECT CustomsBrokerID FROM Job WHERE JobID = @j", "@j", job));

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using RENRILIA.Base.AppControl;
 using RENRILIA.Base.Common.SQLAccess;
 using RENRILIA.Base.WinMain;
@@ -124,6 +125,42 @@ namespace RENRILIA.Tests
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The DataGridView a grid shows its rows in.</summary>
+        public static DataGridView Rows(UltraGrid grid)
+        {
+            return grid.Controls.OfType<DataGridView>().Single();
+        }
+
+        /// <summary>Picks text in a grid cell's drop-down and leaves the row, as a user does.</summary>
+        public static void Pick(UltraGrid grid, int row, string key, string text)
+        {
+            DataGridView rows = Rows(grid);
+            rows.CurrentCell = rows.Rows[row].Cells[key];
+            rows.BeginEdit(true);
+            ComboBox box = (ComboBox)rows.EditingControl;
+            box.SelectedIndex = box.FindStringExact(text);
+            rows.EndEdit();
+            rows.CurrentCell = null;
+        }
+
+        /// <summary>What a grid shows: a cell's text, or the footer below the rows.</summary>
+        public static string Shown(UltraGrid grid, int row, string key)
+        {
+            return Convert.ToString(Rows(grid).Rows[row].Cells[key].FormattedValue);
+        }
+
+        public static string Footer(UltraGrid grid)
+        {
+            return grid.Controls.OfType<Panel>().Single().Controls.OfType<Label>().Single().Text;
+        }
+
+        /// <summary>A click on a column's header, as a user's click sorts by it.</summary>
+        public static void ClickHeader(UltraGrid grid, string key)
+        {
+            DataGridView rows = Rows(grid);
+            Raise(rows, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(rows.Columns[key].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
         }
 
         /// <summary>Runs action; each message box or dialog it opens is answered by answer(form, text) (None: the answer closed it).</summary>

@@ -71,6 +71,7 @@ namespace RENRILIA.Tests
                 Assert.Empty(Query(list, 1, container));
                 Ui.Field<UltraCheckEditor>(list, "UCEIncludeDisabled").Checked = true;
                 Assert.Equal(new[] { id }, Query(list, 1, container));
+                Ui.ClickHeader(Grid(list), "集装箱号");
                 Assert.Equal(Color.DarkGray, Grid(list).Rows[0].Appearance.BackColor);
                 Assert.Contains(other, Query(list, 0, ""));
             });
@@ -112,8 +113,7 @@ namespace RENRILIA.Tests
                 Assert.Equal(id, editor.UTEConsolUnstuffingID.Text);
                 editor.Close();
 
-                DataGridView rows = grid.Controls.OfType<DataGridView>().Single();
-                Ui.Raise(rows, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Ui.Raise(Ui.Rows(grid), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal(id, main.MdiChildren.OfType<frmConsolUnstuffingMng>().Single().id);
             });
         }

@@ -99,12 +99,15 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>The selected row's ValueMember; the typed text when it names no item; DBNull when empty.</summary>
+        /// <summary>The ValueMember of the selected row, or of the item the text names; else the typed text; DBNull when empty.</summary>
         public object Value
         {
             get
             {
                 DataRowView row = SelectedRow;
+                int index = row == null ? IndexOfText() : -1;
+                if (index >= 0)
+                    row = bound.Rows[index];
                 if (row != null)
                     return row[ValueMember];
                 return Text == "" ? (object)DBNull.Value : Text;
@@ -129,18 +132,24 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>The index of the item whose display text is the text (case aside), or -1.</summary>
+        private int IndexOfText()
+        {
+            for (int i = 0; i < Items.Count && i < bound.Rows.Count; i++)
+                if (string.Equals(Convert.ToString(Items[i]), Text, StringComparison.OrdinalIgnoreCase))
+                    return i;
+            return -1;
+        }
+
         /// <summary>Selects the item whose display text the user typed; true when one is selected.</summary>
         private bool ResolveText()
         {
             if (SelectedRow != null)
                 return true;
-            for (int i = 0; i < Items.Count; i++)
-                if (string.Equals(Convert.ToString(Items[i]), Text, StringComparison.OrdinalIgnoreCase))
-                {
-                    SelectedIndex = i;
-                    return true;
-                }
-            return false;
+            int index = IndexOfText();
+            if (index >= 0)
+                SelectedIndex = index;
+            return index >= 0;
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)

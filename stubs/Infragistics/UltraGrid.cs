@@ -107,6 +107,41 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() { return rows.GetEnumerator(); }
     }
 
+    /// <summary>
+    /// A cell of a column with a value list: shows the item's display text, stores the item's data value
+    /// (Mono's combo cell shows the value and stores the text), and its drop-down opens on the item it holds.
+    /// </summary>
+    internal class ValueListCell : DataGridViewComboBoxCell
+    {
+        private ValueListItem Find(Func<ValueListItem, bool> match)
+        {
+            DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+            IEnumerable<ValueListItem> items = column == null ? null : column.DataSource as IEnumerable<ValueListItem>;
+            return items == null ? null : items.FirstOrDefault(match);
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            ValueListItem item = Find(i => Convert.ToString(i.DataValue) == Convert.ToString(value));
+            return item != null ? item.DisplayText : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            ValueListItem item = Find(i => i.DisplayText == Convert.ToString(formattedValue));
+            return item != null ? item.DataValue : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox combo = (ComboBox)DataGridView.EditingControl;
+            combo.SelectedIndex = combo.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
+    }
+
     public class UltraGrid : UserControl, ISupportInitialize
     {
         private readonly DataGridView grid;
@@ -117,6 +152,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout layout;
         private object dataSource;
         private DataView view;
+        private GridRows list;
         private bool binding;
 
         public event InitializeLayoutEventHandler InitializeLayout;
@@ -163,8 +199,6 @@ namespace Infragistics.Win.UltraWinGrid
 
             grid.CellValueChanged += Grid_CellValueChanged;
             grid.CellDoubleClick += Grid_CellDoubleClick;
-            grid.DataBindingComplete += delegate { if (!binding) RaiseInitializeRows(); };
-            grid.RowsRemoved += delegate { if (!binding) UpdateSummaries(); };
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
         }
 
@@ -190,7 +224,10 @@ namespace Infragistics.Win.UltraWinGrid
                 grid.EndEdit();
             if (view != null)
                 view.Table.TableNewRow -= Table_TableNewRow;
+            if (list != null)
+                list.Detach();
             view = BoundRows.ViewOf(dataSource);
+            list = view == null ? null : new GridRows(view);
             binding = true;
             try
             {
@@ -202,9 +239,12 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeLayout(this, new InitializeLayoutEventArgs(layout));
                 BuildColumns();
                 ApplyOverride();
-                grid.DataSource = view;
+                grid.DataSource = list;
                 if (view != null)
+                {
                     view.Table.TableNewRow += Table_TableNewRow;
+                    list.ListChanged += List_ListChanged;
+                }
                 foreach (UltraGridColumn column in layout.Bands[0].Columns)
                     if (column.GridColumn != null && (column.SortIndicator == SortIndicator.Ascending || column.SortIndicator == SortIndicator.Descending))
                         grid.Sort(column.GridColumn, column.SortIndicator == SortIndicator.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
@@ -251,6 +291,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (column.ValueList != null)
                 {
                     DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+                    combo.CellTemplate = new ValueListCell();
                     combo.DataSource = new List<ValueListItem>(column.ValueList.GetItems());
                     combo.DisplayMember = "DisplayText";
                     combo.ValueMember = "DataValue";
@@ -303,6 +344,17 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn column in layout.Bands[0].Columns)
                 if (column.DefaultCellValue != null && e.Row.Table.Columns.Contains(column.Key))
                     e.Row[column.Key] = column.DefaultCellValue;
+        }
+
+        /// <summary>Rows the grid has built anew (a sort among them) get InitializeRow again; any change updates the summaries.</summary>
+        private void List_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (binding)
+                return;
+            if (e.ListChangedType == ListChangedType.Reset)
+                RaiseInitializeRows();
+            else
+                UpdateSummaries();
         }
 
         private void RaiseInitializeRows()
@@ -393,7 +445,7 @@ namespace Infragistics.Win.UltraWinGrid
                 grid.EndEdit();
             if (view == null)
                 return;
-            foreach (DataRowView rowView in view.Cast<DataRowView>().ToList())
+            foreach (DataRowView rowView in list.Cast<DataRowView>().ToList())
                 if (rowView.IsEdit || rowView.IsNew)
                     rowView.EndEdit();
             UpdateSummaries();
@@ -435,7 +487,7 @@ namespace Infragistics.Win.UltraWinGrid
                 texts.Add(text);
             }
             footer.Text = string.Join("    ", texts.ToArray());
-            bottom.Visible = texts.Count > 0 || addButton.Visible;
+            bottom.Visible = texts.Count > 0 || layout.Override.AllowAddNew == AllowAddNew.Yes;
         }
     }
 }

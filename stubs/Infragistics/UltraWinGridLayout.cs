@@ -155,17 +155,27 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class SummarySettings
     {
+        private string displayFormat = "{0}";
         internal SummarySettings(SummaryType type, ICustomSummaryCalculator calculator, UltraGridColumn column)
         {
             SummaryType = type;
             CustomSummaryCalculator = calculator;
             SourceColumn = column;
-            DisplayFormat = "{0}";
         }
         public SummaryType SummaryType { get; private set; }
         public ICustomSummaryCalculator CustomSummaryCalculator { get; private set; }
         public UltraGridColumn SourceColumn { get; private set; }
-        public string DisplayFormat { get; set; }
+        /// <summary>The footer's format; a new one shows at once.</summary>
+        public string DisplayFormat
+        {
+            get { return displayFormat; }
+            set
+            {
+                displayFormat = value;
+                if (SourceColumn.Band != null && SourceColumn.Band.Layout != null && SourceColumn.Band.Layout.Grid != null)
+                    SourceColumn.Band.Layout.Grid.UpdateSummaries();
+            }
+        }
         /// <summary>The value last computed, as the footer shows it.</summary>
         public object Value { get; internal set; }
     }

@@ -85,6 +85,8 @@ namespace RENRILIA.Tests
                 // The grid is sorted by fee type; a new row edited to sort first stays where it is.
                 f = EditorTests.Open("M", f.id);
                 fees = f.UGFeePayout;
+                Assert.Equal(new[] { "费用类型", "应付单位", "付款币种", "单价", "数量", "付款金额", "备注" },
+                    Ui.Rows(fees).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Ui.Click(fees.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single());
                 Ui.Pick(fees, 1, "FeeTypeID", "海运费");
                 Ui.Pick(fees, 1, "MoneyTypeID", "美元");

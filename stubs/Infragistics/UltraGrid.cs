@@ -189,7 +189,7 @@ namespace Infragistics.Win.UltraWinGrid
             addButton.Click += delegate { AddRow(); };
             bottom = new Panel();
             bottom.Dock = DockStyle.Bottom;
-            bottom.Height = 22;
+            bottom.Height = 26;  // Under Mono a lower bar draws the button without its text in the default font.
             bottom.Visible = false;
             bottom.Controls.Add(footer);
             bottom.Controls.Add(addButton);
@@ -285,7 +285,9 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn column in columns)
                 column.Detach();
             grid.Columns.Clear();
-            foreach (UltraGridColumn column in columns)
+            // Added in the order of their visible positions, which is the order shown (Mono's DisplayIndex
+            // setter does not move the other columns aside as it should).
+            foreach (UltraGridColumn column in columns.OrderBy(c => c.Header.visiblePosition).ToList())
             {
                 DataGridViewColumn gridColumn;
                 if (column.ValueList != null)
@@ -311,10 +313,6 @@ namespace Infragistics.Win.UltraWinGrid
                 column.GridColumn = gridColumn;
                 ApplyColumn(column);
             }
-            // Display order follows the columns' visible positions.
-            int position = 0;
-            foreach (UltraGridColumn column in columns.OrderBy(c => c.Header.visiblePosition).ToList())
-                column.GridColumn.DisplayIndex = position++;
         }
 
         internal void RebuildColumns()

@@ -107,6 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool AllowEdit { get { return true; } }
         public bool AllowRemove { get { return view.AllowDelete; } }
         public object AddNew() { throw new NotSupportedException(); }
+        // No searching (SupportsSearching is false), so there is nothing to index.
         public void AddIndex(PropertyDescriptor property) { }
         public void RemoveIndex(PropertyDescriptor property) { }
         public int Find(PropertyDescriptor property, object key) { throw new NotSupportedException(); }

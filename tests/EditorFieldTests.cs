@@ -218,7 +218,7 @@ namespace RENRILIA.Tests
                 job.UTEHouseBLNo.Value = "HBL-26";
                 job.UCCustomsBroker.Value = "B1";
                 goods.Rows[0].Cells["Piece"].Value = 5m;
-                Button addRow = goods.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
+                Button addRow = Ui.AddRowButton(goods);
                 Assert.True(addRow.Visible);
                 Ui.Click(addRow);
                 Ui.Pick(goods, 1, "PackTypeID", "托盘");

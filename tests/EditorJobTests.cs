@@ -69,7 +69,7 @@ namespace RENRILIA.Tests
                 Assert.Contains(currencies, i => (string)i.DataValue == "USD");
                 Assert.DoesNotContain(currencies, i => (string)i.DataValue == "HKD");
 
-                Button addRow = fees.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
+                Button addRow = Ui.AddRowButton(fees);
                 Ui.Click(addRow);
                 UltraGridRow row = fees.Rows[0];
                 Assert.Equal("CAD", row.Cells["MoneyTypeID"].Value);
@@ -87,7 +87,7 @@ namespace RENRILIA.Tests
                 fees = f.UGFeePayout;
                 Assert.Equal(new[] { "费用类型", "应付单位", "付款币种", "单价", "数量", "付款金额", "备注" },
                     Ui.Rows(fees).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
-                Ui.Click(fees.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single());
+                Ui.Click(Ui.AddRowButton(fees));
                 Ui.Pick(fees, 1, "FeeTypeID", "海运费");
                 Ui.Pick(fees, 1, "MoneyTypeID", "美元");
                 Ui.Pick(fees, 1, "CoagentID", "快车");

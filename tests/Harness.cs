@@ -156,6 +156,12 @@ namespace RENRILIA.Tests
             return grid.Controls.OfType<Panel>().Single().Controls.OfType<Label>().Single().Text;
         }
 
+        /// <summary>The 新增行 button in the bar below a grid's rows.</summary>
+        public static Button AddRowButton(UltraGrid grid)
+        {
+            return grid.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
+        }
+
         /// <summary>A click on a column's header, as a user's click sorts by it.</summary>
         public static void ClickHeader(UltraGrid grid, string key)
         {

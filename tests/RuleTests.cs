@@ -53,7 +53,7 @@ namespace RENRILIA.Tests
             Ui.Run(() =>
             {
                 frmConsolUnstuffingMng f = EditorTests.Open("N");
-                Button addRow = f.UGFeePayout.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
+                Button addRow = Ui.AddRowButton(f.UGFeePayout);
                 Ui.Click(addRow);
                 Ui.Click(addRow);
                 EditorTests.Save(f);

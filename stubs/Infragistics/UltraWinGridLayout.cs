@@ -172,8 +172,8 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 displayFormat = value;
-                if (SourceColumn.Band != null && SourceColumn.Band.Layout != null && SourceColumn.Band.Layout.Grid != null)
-                    SourceColumn.Band.Layout.Grid.UpdateSummaries();
+                if (SourceColumn.Band != null)
+                    SourceColumn.Band.UpdateSummaries();
             }
         }
         /// <summary>The value last computed, as the footer shows it.</summary>
@@ -196,8 +196,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             SummarySettings settings = new SummarySettings(type, calculator, column);
             list.Add(settings);
-            if (band.Layout != null && band.Layout.Grid != null)
-                band.Layout.Grid.UpdateSummaries();
+            band.UpdateSummaries();
             return settings;
         }
         internal IEnumerable<SummarySettings> All { get { return list; } }
@@ -217,6 +216,13 @@ namespace Infragistics.Win.UltraWinGrid
         public SummarySettingsCollection Summaries { get; private set; }
         public bool ColHeadersVisible { get; set; }
         public string SummaryFooterCaption { get; set; }
+
+        /// <summary>Shows the summaries again, on the grid the band belongs to (a combo's band has none).</summary>
+        internal void UpdateSummaries()
+        {
+            if (Layout != null && Layout.Grid != null)
+                Layout.Grid.UpdateSummaries();
+        }
 
         /// <summary>Makes the columns those of the table: kept by key, presets applied to new ones.</summary>
         internal void SyncColumns(DataTable table, UltraGridBand preset)

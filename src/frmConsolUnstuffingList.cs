@@ -522,9 +522,9 @@ namespace RENRILIA.Cargo.WinCargoConsol
 			} 
 			else
 			{
-				// The range covers whole days, from midnight on the begin date to 23:59 on the end
-				// date.
-				time=string.Format("cu.CreateTime between '{0:yyyy-MM-dd 00:00}' and '{1:yyyy-MM-dd 23:59}'",UDTEBeginDate.Value,UDTEEndDate.Value);
+				// The range covers whole days, from midnight on the begin date to 23:59:59 on the
+				// end date.
+				time=string.Format("cu.CreateTime between '{0:yyyy-MM-dd 00:00}' and '{1:yyyy-MM-dd 23:59:59}'",UDTEBeginDate.Value,UDTEEndDate.Value);
 			}
 			if (UCEIncludeDisabled.Checked)
 			{
@@ -552,6 +552,12 @@ namespace RENRILIA.Cargo.WinCargoConsol
 
 		private void UBQuery_Click(object sender, System.EventArgs e)
 		{
+			// An empty date would become an empty bound, which matches no record.
+			if (GHelper.GetDBString(UOSTimeManner.Value)!="All" && (UDTEBeginDate.Value==null || UDTEEndDate.Value==null))
+			{
+				Helper.MsgInformation("请选择开始和结束时间！");
+				return;
+			}
 			string whereStr = GetWhereString();
 
 			dsList = RENRILIA.Base.WinMain.WebServicesLayer.GetDataSetBySPCondition(whereStr, sp);

@@ -86,13 +86,18 @@ namespace RENRILIA.Cargo.WinCargoConsol
                     dr["DefBIG"] = UCVesselName.Text;
                     dr["DefCN"] = UCVesselName.Text;
                     dr["DefEN"] = UCVesselName.Text;
-                    WebServicesLayer.SaveCodeTableEx("RENRILIACargo..Vessel", ref ds);
-                    string value = GHelper.GetDBString(ds.Tables[0].Rows[0]["ID"]);
-                    DataSet dsShipper = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
-                    frmMain.memoryDB.Tables.Remove("Vessel");
-                    frmMain.memoryDB.Tables.Add(dsShipper.Tables[0].Copy());
-                    Helper.BindUCCode(UCVesselName, "Vessel");
-                    UCVesselName.Value = value;
+                    // As in the limited branch, a failed save leaves the typed text as it is.
+                    if (WebServicesLayer.SaveCodeTableEx("RENRILIACargo..Vessel", ref ds))
+                    {
+                        string value = GHelper.GetDBString(ds.Tables[0].Rows[0]["ID"]);
+                        DataSet dsShipper = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
+                        frmMain.memoryDB.Tables.Remove("Vessel");
+                        frmMain.memoryDB.Tables.Add(dsShipper.Tables[0].Copy());
+                        frmMain.memoryDB.AcceptChanges();
+                        frmMain.omdb.RaiseMemoryDBChanged("Vessel");
+                        Helper.BindUCCode(UCVesselName, "Vessel");
+                        UCVesselName.Value = value;
+                    }
                 }
             }
         }

@@ -358,7 +358,10 @@ namespace RENRILIA.Cargo.WinCargoConsol
                 dsConsolUnstuffingJobView = WebServicesLayer.GetDataSetBySPCondition(string.Format(" where c.ConsolUnstuffingID='{0}'", consolUnstuffingId), sp);
                 this.LoadUGConsolUnstuffingJob();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Helper.MsgError("程序出错！" + ex.ToString());
+            }
         }
 
 
@@ -369,10 +372,9 @@ namespace RENRILIA.Cargo.WinCargoConsol
         {
             try
             {
-                // Only an edit to UnitNumber recomputes Amount, so a later change to UnitPrice
-                // alone leaves Amount as it was. Setting Amount raises this event again, but under
-                // the Amount key, so it does not loop.
-                if (e.Cell.Column.Key == "UnitNumber")
+                // An edit to UnitPrice or UnitNumber recomputes Amount. Setting Amount raises this
+                // event again, but under the Amount key, so it does not loop.
+                if (e.Cell.Column.Key == "UnitNumber" || e.Cell.Column.Key == "UnitPrice")
                 {
                     decimal PerPrice = GHelper.GetDBDecimal(e.Cell.Row.Cells["UnitPrice"].Value);
                     decimal Nums = GHelper.GetDBDecimal(e.Cell.Row.Cells["UnitNumber"].Value);
@@ -467,13 +469,17 @@ namespace RENRILIA.Cargo.WinCargoConsol
                     ds.Tables["HelperCode"].Rows.Add(drNew);
                     drNew["HelperCodeName"] = this.UCShippingLine.Text;
                     drNew["HelperCodeTypeID"] = "HCT002";
-                    // The save result is not tested here. The cache is reloaded and the combo is
-                    // rebound directly, with no change notification.
-                    WSLayer.SaveHelperCode(ds);
-                    ds = WSLayer.GetHelperCodeByCondition(" WHERE 1=1");
-                    frmMain.memoryDB.Tables.Remove("HelperCode");
-                    frmMain.memoryDB.Tables.Add(ds.Tables["HelperCode"].Copy());
-                    BHelper.BindUCHelperCode(UCShippingLine, "HCT002");
+                    // As in the limited branch, the cache is reloaded only after a successful save,
+                    // and other open screens are told of the new entry.
+                    if (WSLayer.SaveHelperCode(ds))
+                    {
+                        ds = WSLayer.GetHelperCodeByCondition(" WHERE 1=1");
+                        frmMain.memoryDB.Tables.Remove("HelperCode");
+                        frmMain.memoryDB.Tables.Add(ds.Tables["HelperCode"].Copy());
+                        frmMain.memoryDB.AcceptChanges();
+                        frmMain.omdb.RaiseMemoryDBChanged("HelperCode");
+                        BHelper.BindUCHelperCode(UCShippingLine, "HCT002");
+                    }
                 }
             }
         }

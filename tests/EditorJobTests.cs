@@ -95,14 +95,14 @@ namespace RENRILIA.Tests
                 fees.Rows[1].Cells["UnitPrice"].Value = 2m;
                 fees.Rows[1].Cells["UnitNumber"].Value = 5m;
                 fees.Rows[1].Cells["UnitPrice"].Value = 3m;
-                Assert.Equal(10m, fees.Rows[1].Cells["Amount"].Value);
+                Assert.Equal(15m, fees.Rows[1].Cells["Amount"].Value);
                 Ui.ClickHeader(fees, "Amount");
                 Assert.Equal(new[] { "海运费", "美元", "快车" }, new[] { Ui.Shown(fees, 0, "FeeTypeID"), Ui.Shown(fees, 0, "MoneyTypeID"), Ui.Shown(fees, 0, "CoagentID") });
-                Assert.Equal("应付合计:CAD 41.66  USD 10.00", Ui.Footer(fees));
+                Assert.Equal("应付合计:CAD 41.66  USD 15.00", Ui.Footer(fees));
 
                 EditorTests.Save(f);
                 Assert.Equal("OF USD T1, THC CAD ", Ui.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', FeeTypeID, MoneyTypeID, IFNULL(CoagentID, '')) ORDER BY FeeTypeID SEPARATOR ', ') FROM ConsolUnstuffingBalance WHERE ConsolUnstuffingID = @id", "@id", f.id));
-                Assert.Equal(51.66m, Convert.ToDecimal(Ui.Scalar("SELECT SUM(Amount) FROM ConsolUnstuffingBalance WHERE ConsolUnstuffingID = @id", "@id", f.id)));
+                Assert.Equal(56.66m, Convert.ToDecimal(Ui.Scalar("SELECT SUM(Amount) FROM ConsolUnstuffingBalance WHERE ConsolUnstuffingID = @id", "@id", f.id)));
             });
         }
 

@@ -79,6 +79,8 @@ namespace RENRILIA.Tests
                 f.UCPOD.Value = "YVR";
                 f.UCPackType.Value = "CTN";
                 f.UNEPieces.Value = 12;
+                Assert.Equal("重量", Ui.LabelBefore(f.UNEGrossWeight));
+                Assert.Equal("体积", Ui.LabelBefore(f.UNEMeasurement));
                 f.UNEGrossWeight.Value = 345.5m;
                 f.UNEMeasurement.Value = 6.25m;
                 f.UDTEETA.Value = new DateTime(2026, 12, 1);

@@ -162,6 +162,12 @@ namespace RENRILIA.Tests
             return grid.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single();
         }
 
+        /// <summary>The text of the nearest label left of a box, on the same line, as a user reads it.</summary>
+        public static string LabelBefore(Control box)
+        {
+            return box.Parent.Controls.OfType<Label>().Where(l => l.Left < box.Left && l.Top < box.Bottom && l.Bottom > box.Top).OrderBy(l => l.Left).Last().Text;
+        }
+
         /// <summary>A click on a column's header, as a user's click sorts by it.</summary>
         public static void ClickHeader(UltraGrid grid, string key)
         {

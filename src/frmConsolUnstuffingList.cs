@@ -632,26 +632,24 @@ namespace RENRILIA.Cargo.WinCargoConsol
 			try
 			{
 				string filterId = id == null ? null : id.Replace("'", "''");
+				DataRow[] Rows = dsList.Tables[0].Select("ConsolUnstuffingID='"+filterId+"'");
+				if (Rows.Length > 0)
 				{
-					DataRow[] Rows = dsList.Tables[0].Select("ConsolUnstuffingID='"+filterId+"'");
-					if (Rows.Length > 0)
-					{
-						Rows[0].Delete();
-					}
-					// This re-read filters by id only and ignores the current search criteria. If
-					// the record comes back, it is shown even if it no longer matches them. If
-					// nothing comes back, the row just drops out of the list.
-					DataSet dsRefresh = RENRILIA.Base.WinMain.WebServicesLayer.GetDataSetBySPCondition(" WHERE ConsolUnstuffingID='"+filterId+"'", sp); 
-					if (dsRefresh!=null && dsRefresh.Tables[0].Rows.Count > 0)
-					{
-						dsList.Tables[0].ImportRow(dsRefresh.Tables[0].Rows[0]);
-					}
-					// AcceptChanges removes the deleted row from the table and marks the imported
-					// row unchanged. Without it, the deleted row would stay in the table as a
-					// pending change.
-					dsList.AcceptChanges();
-					LoadUGList();
+					Rows[0].Delete();
 				}
+				// This re-read filters by id only and ignores the current search criteria. If
+				// the record comes back, it is shown even if it no longer matches them. If
+				// nothing comes back, the row just drops out of the list.
+				DataSet dsRefresh = RENRILIA.Base.WinMain.WebServicesLayer.GetDataSetBySPCondition(" WHERE ConsolUnstuffingID='"+filterId+"'", sp); 
+				if (dsRefresh!=null && dsRefresh.Tables[0].Rows.Count > 0)
+				{
+					dsList.Tables[0].ImportRow(dsRefresh.Tables[0].Rows[0]);
+				}
+				// AcceptChanges removes the deleted row from the table and marks the imported
+				// row unchanged. Without it, the deleted row would stay in the table as a
+				// pending change.
+				dsList.AcceptChanges();
+				LoadUGList();
 
 			}
 			catch(Exception ex)
@@ -693,8 +691,8 @@ namespace RENRILIA.Cargo.WinCargoConsol
 		{
 			// Rows with status Disabled are listed only when UCEIncludeDisabled is checked,
 			// because the query filters them out otherwise.
-			string isEnable=GHelper.GetDBString(e.Row.Cells["ConsolStatusID"].Value);
-			if (isEnable=="Disabled")
+			string consolStatus=GHelper.GetDBString(e.Row.Cells["ConsolStatusID"].Value);
+			if (consolStatus=="Disabled")
 			{
 				e.Row.Appearance.BackColor=System.Drawing.Color.DarkGray;
 			}

@@ -50,14 +50,14 @@ namespace RENRILIA.Cargo.WinCargoConsol
                             if (WebServicesLayer.SaveCodeTableEx("RENRILIACargo..Vessel", ref ds))
                             {
                                 string value = GHelper.GetDBString(ds.Tables[0].Rows[0]["ID"]);
-                                DataSet dsShipper = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
+                                DataSet dsVessel = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
                                 // A DataSet cannot hold two tables with the same name, so the old
                                 // Vessel table must be removed before the new one is added. Remove
                                 // throws if no Vessel table is present.
                                 frmMain.memoryDB.Tables.Remove("Vessel");
                                 // Copy is needed because a DataTable can belong to only one
-                                // DataSet, and the fetched table already belongs to dsShipper.
-                                frmMain.memoryDB.Tables.Add(dsShipper.Tables[0].Copy());
+                                // DataSet, and the fetched table already belongs to dsVessel.
+                                frmMain.memoryDB.Tables.Add(dsVessel.Tables[0].Copy());
                                 frmMain.memoryDB.AcceptChanges();
                                 frmMain.omdb.RaiseMemoryDBChanged("Vessel");
 
@@ -90,9 +90,9 @@ namespace RENRILIA.Cargo.WinCargoConsol
                     if (WebServicesLayer.SaveCodeTableEx("RENRILIACargo..Vessel", ref ds))
                     {
                         string value = GHelper.GetDBString(ds.Tables[0].Rows[0]["ID"]);
-                        DataSet dsShipper = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
+                        DataSet dsVessel = WebServicesLayer.GetCodeTableByTableName("RENRILIACargo..Vessel");
                         frmMain.memoryDB.Tables.Remove("Vessel");
-                        frmMain.memoryDB.Tables.Add(dsShipper.Tables[0].Copy());
+                        frmMain.memoryDB.Tables.Add(dsVessel.Tables[0].Copy());
                         frmMain.memoryDB.AcceptChanges();
                         frmMain.omdb.RaiseMemoryDBChanged("Vessel");
                         Helper.BindUCCode(UCVesselName, "Vessel");
@@ -115,7 +115,6 @@ namespace RENRILIA.Cargo.WinCargoConsol
                     DataSet ds = WSLayer.GetCoagentByCoagentID(id);
                     if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
-                        DataRow trucker = ds.Tables[0].Rows[0];
                         DataSet dsContactInfo = WSLayer.GetCoagentContactByCoagentID(id);
                         // If the coagent has no contacts, the previous contact, phone and fax
                         // values stay.
@@ -389,7 +388,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
                 int count = GHelper.GetDBInt(f.UNEJobCount.Value);
                 // Totals are split evenly as decimals with no rounding. Example: 10 pieces over 4
                 // jobs gives 2.5 each; 100 kg gives 25 each.
-                decimal fpeice = GHelper.GetDBDecimal(UNEPieces.Value) / count;
+                decimal fpiece = GHelper.GetDBDecimal(UNEPieces.Value) / count;
                 decimal fgrossweight = GHelper.GetDBDecimal(UNEGrossWeight.Value) / count;
                 decimal fmeasurement = GHelper.GetDBDecimal(UNEMeasurement.Value) / count;
                 string fpackingTypeID = Helper.GetDBString(UCPackType.Value);
@@ -625,7 +624,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
                     dsJobGoods.Tables[0].Rows.Add(drg);
                     drg["ContainerNumber"] = Helper.GetControlValue(UTEContainerNo);
                     drg["GrossWeight"] = fgrossweight;
-                    drg["Piece"] = fpeice;
+                    drg["Piece"] = fpiece;
                     drg["Measurement"] = fmeasurement;
                     drg["PackTypeID"] = fpackingTypeID;
 

@@ -239,7 +239,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
             }
 
             // Any catalog value other than "Sea", including an empty one, produces an Air job.
-            string s = GHelper.GetDBString(UCJobCatalog.Value);
+            string catalog = GHelper.GetDBString(UCJobCatalog.Value);
             DataRow drJob = ds.Tables[0].NewRow();
             ds.Tables[0].Rows.Add(drJob);
             drJob["JobID"] = WSLayer.NewJobID("JobID", frmMain.branchID, Helper.GetSysTime());
@@ -250,7 +250,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
             drJob["UpdateID"] = frmMain.operatorID;
             drJob["JobModeID"] = "Import";
             // Catalog and transit type are always set to the same value.
-            if (s == "Sea")
+            if (catalog == "Sea")
             {
                 drJob["JobCatalogID"] = "Sea";
                 drJob["TransitTypeID"] = "Sea";
@@ -272,7 +272,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
             drJob["ShippingLine"] = Helper.GetControlValue(UCShippingLine);
             drJob["MasterBLNo"] = Helper.GetControlValue(UTEMBLNo);
             drJob["WarehouseID"] = UCWarehouse.Value;
-            drJob["WarehouseAddress"] = Helper.GetControlValue(this.UTEWarehouseAddress); ;
+            drJob["WarehouseAddress"] = Helper.GetControlValue(this.UTEWarehouseAddress);
             drJob["WHEntryTime"] = Helper.GetControlValue(this.UDTEWarehouseEntryDate);
             drJob["AgentID"] = UCShipper.Value;
             drJob["CarrierID"] = UCCarrier.Value;

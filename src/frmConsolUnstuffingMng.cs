@@ -136,7 +136,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
 		private DataSet dsConsolUnstuffing = new ConsolUnstuffingData();
 		private int IsVesselLimited = 0;
 		private System.ComponentModel.IContainer components = null;
-		#endregion 变
+		#endregion 变量
 
 		#region 画面加载
 		public frmConsolUnstuffingMng()
@@ -373,7 +373,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
 			{
 			}
 		}
-		#endregion 画面加
+		#endregion 画面加载
 
 	 }
 }

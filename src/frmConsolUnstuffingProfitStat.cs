@@ -55,14 +55,14 @@ namespace RENRILIA.Cargo.WinCargoConsol
             this.UGJobProfitList.DataSource = ds.Tables[0].DefaultView;
             this.UGJobProfitList.DataBind();
 
-            decimal d = 0;
+            decimal totalProfit = 0;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 // The total is summed client-side from the 利润 column of every returned row; with
                 // no rows the field shows 0.
-                d += GHelper.GetDBDecimal(dr["利润"]);
+                totalProfit += GHelper.GetDBDecimal(dr["利润"]);
             }
-            this.UTEProfit.Value = d;
+            this.UTEProfit.Value = totalProfit;
 
             
         }

@@ -31,7 +31,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J19_ShipperAndConsigneeLabelsFillTheInfoBox()
+        public void ShipperAndConsigneeLabelsFillTheInfoBox()
         {
             Ui.Run(() =>
             {
@@ -46,7 +46,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J20_TruckerAndWarehouseFillTheirContacts()
+        public void TruckerAndWarehouseFillTheirContacts()
         {
             Ui.Run(() =>
             {
@@ -67,7 +67,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J21_VesselNotInListFollowsTheLimitAndTheRight()
+        public void VesselNotInListFollowsTheLimitAndTheRight()
         {
             Ui.Run(() =>
             {
@@ -103,7 +103,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J22_VoyageNotInListIsSavedAsHelperCode()
+        public void VoyageNotInListIsSavedAsHelperCode()
         {
             Ui.Run(() =>
             {
@@ -141,7 +141,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J23_ManifestedFromAndToAreSavedAsHelperCodes()
+        public void ManifestedFromAndToAreSavedAsHelperCodes()
         {
             Ui.Run(() =>
             {
@@ -162,7 +162,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J24_PortPickersShowNamesAndFindPinyinInitials()
+        public void PortPickersShowNamesAndFindPinyinInitials()
         {
             Ui.Run(() =>
             {
@@ -180,7 +180,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J25_CloseAndNumbersSelectedOnEnter()
+        public void CloseAndNumbersSelectedOnEnter()
         {
             Ui.Run(() =>
             {
@@ -197,7 +197,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J26_JobFormShowsAndSavesTheJob()
+        public void JobFormShowsAndSavesTheJob()
         {
             Ui.Run(() =>
             {

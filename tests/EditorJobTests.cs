@@ -40,7 +40,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J10_VoidAsksAndThenLocksTheRecord()
+        public void VoidAsksAndThenLocksTheRecord()
         {
             Ui.Run(() =>
             {
@@ -59,7 +59,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J11_FeesDefaultComputeTotalAndSave()
+        public void FeesDefaultComputeTotalAndSave()
         {
             Ui.Run(() =>
             {
@@ -107,7 +107,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J12_JobGridEditsSaveTheGoodsAtOnce()
+        public void JobGridEditsSaveTheGoodsAtOnce()
         {
             Ui.Run(() =>
             {
@@ -139,7 +139,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J13_NewJobSavesTheRecordFirstAndOpensTheJob()
+        public void NewJobSavesTheRecordFirstAndOpensTheJob()
         {
             Ui.Run(() =>
             {
@@ -159,7 +159,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J14_BatchNewSplitsTheGoodsOverTheJobs()
+        public void BatchNewSplitsTheGoodsOverTheJobs()
         {
             Ui.Run(() =>
             {
@@ -194,7 +194,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J15_J16_FollowUpOpensTheSelectedJobAndRefreshReloads()
+        public void FollowUpOpensTheSelectedJobAndRefreshReloads()
         {
             Ui.Run(() =>
             {
@@ -214,7 +214,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J17_ProfitAnalysisListsEachJobsProfit()
+        public void ProfitAnalysisListsEachJobsProfit()
         {
             Ui.Run(() =>
             {
@@ -240,7 +240,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J18_PrintSavesFirstAndWritesHeaderAndData()
+        public void PrintSavesFirstAndWritesHeaderAndData()
         {
             Ui.Run(() =>
             {

@@ -39,7 +39,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J8_NewRecordGetsDefaultsAndSaves()
+        public void NewRecordGetsDefaultsAndSaves()
         {
             Ui.Run(() =>
             {
@@ -62,7 +62,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J9_SavedFieldsComeBack()
+        public void SavedFieldsComeBack()
         {
             Ui.Run(() =>
             {

@@ -40,7 +40,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J2_QueryFiltersByNumberTimeAndVoid()
+        public void QueryFiltersByNumberTimeAndVoid()
         {
             Ui.Run(() =>
             {
@@ -78,7 +78,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J3_NewRecordAppearsInTheList()
+        public void NewRecordAppearsInTheList()
         {
             Ui.Run(() =>
             {
@@ -93,7 +93,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J4_ViewOpensTheSelectedRecord()
+        public void ViewOpensTheSelectedRecord()
         {
             Ui.Run(() =>
             {
@@ -119,7 +119,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J5_ExportWritesVisibleColumnsAndRows()
+        public void ExportWritesVisibleColumnsAndRows()
         {
             Ui.Run(() =>
             {
@@ -154,7 +154,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J6_SettingsHideColumnsAndLayoutIsKept()
+        public void SettingsHideColumnsAndLayoutIsKept()
         {
             Ui.Run(() =>
             {
@@ -185,7 +185,7 @@ namespace RENRILIA.Tests
         }
 
         [Fact]
-        public void J7_CloseClosesTheList()
+        public void CloseClosesTheList()
         {
             Ui.Run(() =>
             {

@@ -11,7 +11,7 @@ namespace RENRILIA.Tests
     public class StartTests
     {
         [Fact]
-        public void J1_StartShowsTheListInsideTheMainWindow()
+        public void StartShowsTheListInsideTheMainWindow()
         {
             Ui.Run(() =>
             {

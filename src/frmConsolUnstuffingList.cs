@@ -532,7 +532,7 @@ namespace RENRILIA.Cargo.WinCargoConsol
 			}
 			else
 			{
-				isEnabled = string.Format("cu.ConsolStatusID<>'Disabled'");
+				isEnabled = "cu.ConsolStatusID<>'Disabled'";
 
 			}
 			// Each disabled filter becomes 1=1, so the three parts can always be joined with AND.
